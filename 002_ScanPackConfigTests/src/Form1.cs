@@ -133,7 +133,7 @@ namespace ScanPackConfigTests
             rc = (SPK_RC) ScanPackLib.spk_park(this.Sdh, 0.5f, ref park_pt);
             if (rc != 0)
             {
-                this.ScanPackFailedMessage(rc);
+                this.LogMsg(this.EventsLogBox, this.ScanPackFailedMessage(rc), EventsMsgType.Warning);
                 this.LogMsg(this.EventsLogBox, String.Format("Laser Failed to Park at [{0},{1},{2}]",
                                                              this.park_pt.x, this.park_pt.y, this.park_pt.z),
                             EventsMsgType.Info);
@@ -348,6 +348,7 @@ namespace ScanPackConfigTests
             if (args != null)
             {
                 this.Sdh = args.SyncDomainHandle;
+                this.Scanner_Name = args.ScannerName;
                 LogMsg(EventsLogBox, String.Format("Scanner '{0}' is locked. Scanner sync domain handle '{1}'",
                     args.ScannerName, args.SyncDomainHandle), EventsMsgType.Warning);
             }

@@ -13,6 +13,9 @@ namespace ScanPackHelper
         Laser = 2,
         Trace = 3,
         [Browsable(false)]
-        LDDLaser = 4
+        LDDLaser = 4,
+        GuideLaser = Guide,
+        MainLaser = Laser,
+        None = Trace
     }
 }

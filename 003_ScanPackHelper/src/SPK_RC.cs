@@ -280,6 +280,13 @@ namespace ScanPackHelper
         /// <summary>
         /// Implicitly 10001.
         /// </summary>
-        SPK_BREAKPOINT_EXCEPTION
+        SPK_BREAKPOINT_EXCEPTION,
+
+        /// <summary>
+        /// Names the program uses for existing codes; aliases take no new values.
+        /// </summary>
+        SPK_RC_OK = SPK_OPERATION_OK,
+        SPK_RC_FAIL = SPK_OPERATION_FAILED,
+        SPK_RC_DRIVER_OFFLINE = SPK_SYNC_DOMAIN_UNAVAILABLE
     }
 }

@@ -11,6 +11,11 @@ namespace ScanPackHelper
 
         MILLIMETERS = 2,
 
-        MICRONS = 3
+        MICRONS = 3,
+
+        meters = METERS,
+        inches = INCHES,
+        mm = MILLIMETERS,
+        um = MICRONS
     }
 }
