@@ -66,7 +66,6 @@ namespace ScanPackConfigTests
             Shown += new EventHandler(Form1_Shown);
             FormClosing += new FormClosingEventHandler(Form1_FormClosing);
             txtRotate.KeyPress += new KeyPressEventHandler(txtRotate_KeyPress);
-            butPark.Click += new EventHandler(butPark_Click);
             txtPulseWidth.KeyPress += new KeyPressEventHandler(txtRaster_KeyPress);
             txtEnergy.KeyPress += new KeyPressEventHandler(txtRaster_KeyPress);
             txtFrequency.KeyPress += new KeyPressEventHandler(txtRaster_KeyPress);
@@ -1522,10 +1521,8 @@ namespace ScanPackConfigTests
             }
             finally
             {
-                this.Invoke((MethodInvoker) delegate()
-                                                {
-                                                    LogMsg(EventsLogBox, Result, EventsMsgType.Title);
-                                                });
+                // The window may be closed by now; LogMsg then drops the line.
+                LogMsg(EventsLogBox, Result, EventsMsgType.Title);
             }
         }
 
