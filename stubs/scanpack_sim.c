@@ -11,6 +11,7 @@
 #include <string.h>
 #include <time.h>
 
+/* The values of the program's SPK_RC enum. */
 enum
 {
     RC_OK = 0,
@@ -21,8 +22,8 @@ enum
     RC_SYNC_DOMAIN_UNAVAILABLE = 115,
     RC_COORDINATE_OUT_OF_RANGE = 330,
     RC_OUTPUT_SOFTWARE_ABORT = 507,
-    RC_NO_DEVICES_FOUND = 515,
-    RC_BUFFER_PROVIDED_TOO_SMALL = 1030,
+    RC_NO_DEVICES_FOUND = 516,
+    RC_BUFFER_PROVIDED_TOO_SMALL = 1031,
     RC_DEVICE_NOT_FOUND = 1115,
     RC_PULSE_PITCH_INVALID = 2103,
     RC_INVALID_LASER_SETTING = 2104,
