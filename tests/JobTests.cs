@@ -59,6 +59,8 @@ namespace ScanPackConfigTests.Tests
                 {
                     app.Lock();
                     Assert.Contains("Scanner 'polygon1.local' is locked.", app.Log);
+                    // The scanner's configuration folder is looked for under its name.
+                    Assert.Contains("Scanpack" + Path.DirectorySeparatorChar + "polygon1.local" + Path.DirectorySeparatorChar, app.Log);
                     Assert.Equal("Simulated polygon scanner", app.Get<TextBox>("txtModel").Text);
                     Assert.StartsWith("SIM-", app.Get<TextBox>("txtSN").Text);
                     Assert.NotEmpty(app.Sim.Commands("ConfigRaster"));
