@@ -76,7 +76,7 @@ namespace ScanPackConfigTests.Tests
             {
                 if (DateTime.Now > end)
                 {
-                    Assert.True(false, "Timed out waiting for " + what + (state == null ? "" : ":\n" + state()));
+                    Assert.Fail("Timed out waiting for " + what + (state == null ? "" : ":\n" + state()));
                 }
                 Application.DoEvents();
                 Thread.Sleep(5);
