@@ -95,13 +95,16 @@ namespace BelneDex
 
         private void UnlockSelectedScanner()
         {
-            uint sdh;
-            if (listScanners.SelectedIndex < 0 ||
-                !lockedScanners.TryGetValue(scannerNames[listScanners.SelectedIndex], out sdh))
+            if (listScanners.SelectedIndex < 0)
             {
                 return;
             }
             string name = scannerNames[listScanners.SelectedIndex];
+            uint sdh;
+            if (!lockedScanners.TryGetValue(name, out sdh))
+            {
+                return;
+            }
             var rc = (SPK_RC)ScanPackLib.spk_unlock_scanner(sdh);
             if (rc != SPK_RC.SPK_OPERATION_OK)
             {
