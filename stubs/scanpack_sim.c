@@ -83,18 +83,24 @@ static unsigned done(unsigned rc)
     return rc;
 }
 
-/* Starts a command: takes the lock, logs its name and finds its scanner (NULL and *rc set
-   when the library is closed or the handle is not locked). */
-static scanner *begin(const char *call, unsigned sdh, unsigned *rc)
+/* The scanner of a locked handle; NULL and *rc set when the library is closed or the
+   handle is not locked. */
+static scanner *locked_scanner(unsigned sdh, unsigned *rc)
 {
-    pthread_mutex_lock(&lock);
-    fprintf(stderr, "[spk-sim] %s sdh=%u", call, sdh);
     *rc = RC_OK;
     if (!lib_open)
         *rc = RC_NOT_INITIALIZED;
     else if (sdh == 0 || sdh > (unsigned)scanner_count || !scanners[sdh - 1].locked)
         *rc = RC_SYNC_DOMAIN_UNAVAILABLE;
     return *rc == RC_OK ? &scanners[sdh - 1] : NULL;
+}
+
+/* Starts a command: takes the lock, logs its name and finds its scanner. */
+static scanner *begin(const char *call, unsigned sdh, unsigned *rc)
+{
+    pthread_mutex_lock(&lock);
+    fprintf(stderr, "[spk-sim] %s sdh=%u", call, sdh);
+    return locked_scanner(sdh, rc);
 }
 
 static int in_field(point3 p)
@@ -369,13 +375,13 @@ unsigned spk_get_polygon_parameters(unsigned sdh, polygon_params *p)
 /* Polled every 50 ms by the program: logged only when the answer changes or fails. */
 unsigned spk_get_sync_domain_status(unsigned sdh, bridge_status *b)
 {
+    unsigned rc;
     pthread_mutex_lock(&lock);
-    scanner *s = lib_open && sdh > 0 && sdh <= (unsigned)scanner_count && scanners[sdh - 1].locked
-                 ? &scanners[sdh - 1] : NULL;
+    scanner *s = locked_scanner(sdh, &rc);
     if (!s)
     {
         fprintf(stderr, "[spk-sim] spk_get_sync_domain_status sdh=%u", sdh);
-        return done(lib_open ? RC_SYNC_DOMAIN_UNAVAILABLE : RC_NOT_INITIALIZED);
+        return done(rc);
     }
     double t = now();
     unsigned pending = s->busy_until > t ? (unsigned)ceil((s->busy_until - t) / RASTER_S) : 0;
