@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ScanPackHelper;
 using Xunit;
@@ -212,7 +213,12 @@ namespace ScanPackConfigTests.Tests
                     app.Get<TextBox>("txtWidthPixels").Text = "3";
                     app.Enter("txtPitch", "0.5");
                     app.Get<NumericUpDown>("numLoopCount").Value = 2;
+                    // The output re-applies the settings, which rewrites "0.50" as "0.5".
+                    Func<bool> offUiThread = ChangedOffUiThread(app.Get<TextBox>("txtPitch"));
+                    app.Get<TextBox>("txtPitch").Text = "0.50";
                     app.Output("butOutputRasters", "Raster output completed!");
+                    Assert.Equal("0.5", app.Get<TextBox>("txtPitch").Text);
+                    Assert.False(offUiThread());
 
                     string[] rows = app.Sim.Commands("spk_output_raster");
                     Assert.Equal(new[] { 1.5f, 2f, 2.5f, 1.5f, 2f, 2.5f }, rows.Select(r => App.At(r)[1]));
@@ -297,7 +303,22 @@ namespace ScanPackConfigTests.Tests
             app.Get<TextBox>("txtRotate").Text = rotate.ToString();
             app.Enter("txtPitch", "10");
             app.Get<NumericUpDown>("numImageLoop").Value = 2;
+            Func<bool> offUiThread = ChangedOffUiThread(app.Get<TextBox>("txtPitch"));
+            app.Get<TextBox>("txtPitch").Text = "10.0";
             app.Output("butOutputRasterImage", "Image output completed!");
+            Assert.Equal("10", app.Get<TextBox>("txtPitch").Text);
+            Assert.False(offUiThread());
+        }
+
+        /// <summary>
+        /// Tells afterwards whether the box's text was changed from a thread other than the UI
+        /// thread.
+        /// </summary>
+        static Func<bool> ChangedOffUiThread(TextBox box)
+        {
+            bool off = false;
+            box.TextChanged += (sender, e) => off |= box.InvokeRequired;
+            return () => off;
         }
 
         static string HalfBlackImage()
@@ -388,7 +409,15 @@ namespace ScanPackConfigTests.Tests
                     dataDir = app.DataDir;
                     app.Lock();
                     app.Enter("txtPitch", "0.25");
+                    // Saved in meters, the pitch is converted back to mm at the next start.
+                    app.Get<RadioButton>("rdMeters").Checked = true;
+                    // Closed while an output runs, its thread ends without the window.
+                    app.Get<NumericUpDown>("numLoopCount").Value = 10000;
+                    app.Click("butOutputRasters");
+                    Ui.Pump(() => app.Sim.Commands("spk_output_raster").Any(), "rasters");
                     app.Form.Close();
+                    Ui.Pump(() => app.Sim.Commands("spk_park").Any(), "the output thread's park");
+                    Thread.Sleep(200);
                     Assert.Single(app.Sim.Commands("spk_exit_output"));
                     Assert.Single(app.Sim.Commands("spk_close"));
                 }

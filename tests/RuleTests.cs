@@ -19,15 +19,15 @@ namespace ScanPackConfigTests.Tests
             {
                 using (var app = new App())
                 {
-                    // The start leaves the pitch at 0.001 in mm; this tour takes each of the
-                    // twelve unit changes once.
+                    // The start converts the default pitch, 0.001 m, to 1 mm; this tour takes
+                    // each of the twelve unit changes once.
                     var perMm = new[] { Tuple.Create("rdMeters", 0.001), Tuple.Create("rdMillimeters", 1.0),
                                         Tuple.Create("rdInches", 1 / 25.4), Tuple.Create("rdUm", 1000.0) };
                     foreach (int unit in new[] { 0, 1, 2, 1, 3, 0, 2, 0, 3, 2, 3, 1 })
                     {
                         app.Get<RadioButton>(perMm[unit].Item1).Checked = true;
                         double pitch = double.Parse(app.Get<TextBox>("txtPitch").Text);
-                        Assert.InRange(pitch / (0.001 * perMm[unit].Item2), 0.9999, 1.0001);
+                        Assert.InRange(pitch / perMm[unit].Item2, 0.9999, 1.0001);
                     }
                 }
             });
@@ -49,6 +49,14 @@ namespace ScanPackConfigTests.Tests
                     Assert.Equal("200", app.Get<TextBox>("txtRasterPixels").Text);
                     Assert.Equal("282", app.Get<TextBox>("txtWidthPixels").Text);
                     Assert.Contains(" pixels=200 ", app.Sim.Commands("ConfigRaster").Last());
+
+                    // The same sizes in meters, where raster and field are both under one unit.
+                    app.Get<RadioButton>("rdMeters").Checked = true;
+                    app.Get<TextBox>("txtRasterPixels").Text = "1000";
+                    app.Get<TextBox>("txtWidthPixels").Text = "1000";
+                    app.Enter("txtPitch", "0.0005");
+                    Assert.Equal("200", app.Get<TextBox>("txtRasterPixels").Text);
+                    Assert.Equal("282", app.Get<TextBox>("txtWidthPixels").Text);
                 }
             });
         }

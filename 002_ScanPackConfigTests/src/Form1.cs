@@ -200,7 +200,7 @@ namespace ScanPackConfigTests
             }
             catch (Exception ex)
             {
-                LogMsg(EventsLogBox, String.Format("Error while checking Ipg scanners discovery service status ...",
+                LogMsg(EventsLogBox, String.Format("Error while checking Ipg scanners discovery service status ... {0}",
                     ex.Message), EventsMsgType.Warning);
             }
 
@@ -408,8 +408,11 @@ namespace ScanPackConfigTests
 
             try
             {
-                //Apply Settings
-                this.butApplyRaster_Click(s, EventArgs.Empty);
+                //Apply Settings on the UI thread, which owns the boxes it reads and writes.
+                this.Invoke((MethodInvoker)delegate()
+                {
+                    this.butApplyRaster_Click(s, EventArgs.Empty);
+                });
                 ScanPackHelper.Linesegment_type fs = new ScanPackHelper.Linesegment_type();
                 ScanPackLib.spk_get_field_size(this.Sdh, ref fs);
                 // The raster covers the whole field in pitch steps. A field 100 wide with Pitch
@@ -474,18 +477,23 @@ namespace ScanPackConfigTests
                 // park at park_pt, then re-enable the buttons on the UI thread.
                 ShutdownLaser();
                 ScanPackLib.spk_park(Sdh, float_rate, ref park_pt);
-                this.Invoke((MethodInvoker)delegate()
+                // The window may be closed by now, and Invoke then throws.
+                try
                 {
-                    // Running on the UI thread
-                    if (Image.Bmp != null)
+                    this.Invoke((MethodInvoker)delegate()
                     {
-                        butOutputRasterImage.Enabled = true;
-                    }
+                        // Running on the UI thread
+                        if (Image.Bmp != null)
+                        {
+                            butOutputRasterImage.Enabled = true;
+                        }
 
-                    butOutputRasters.Enabled = true;
-                    lblImageProgress.Text = "";
-                    LogMsg(EventsLogBox, Result, EventsMsgType.Title);
-                });
+                        butOutputRasters.Enabled = true;
+                        lblImageProgress.Text = "";
+                        LogMsg(EventsLogBox, Result, EventsMsgType.Title);
+                    });
+                }
+                catch (InvalidOperationException) { }
             }
         }
 
@@ -544,12 +552,16 @@ namespace ScanPackConfigTests
             string Result = "Raster output completed!";
             try
             {
-                //Apply settings
-                this.butApplyRaster_Click(s, EventArgs.Empty);
+                //Apply settings on the UI thread, which owns the boxes they are read from and
+                //written to.
+                DisplayVectorsInfo displayInfo = (DisplayVectorsInfo)s;
+                this.Invoke((MethodInvoker)delegate()
+                {
+                    this.butApplyRaster_Click(s, EventArgs.Empty);
+                    displayInfo.LoopCount = (int)numLoopCount.Value;
+                });
 
                 //start output
-                DisplayVectorsInfo displayInfo = (DisplayVectorsInfo)s;
-                displayInfo.LoopCount = (int)numLoopCount.Value;
                 // Pixels are packed one bit each into 32-bit words, plus one spare word. For
                 // example, 100 pixels give 100/32 + 1 = 4 words (128 bits), and 64 pixels give 3
                 // words.
@@ -566,7 +578,7 @@ namespace ScanPackConfigTests
 
                 SPK_RC rc = SPK_RC.SPK_RC_OK;
                 // The pass count comes from numLoopCount, whose minimum is 1.
-                int loop = (int)numLoopCount.Value;
+                int loop = displayInfo.LoopCount;
                 int replication = UserSet.PagePixels;
 
                 // A negative Replicaiton (the tooltip gives -1 as endless) forces one pass of one
@@ -693,18 +705,23 @@ namespace ScanPackConfigTests
                 }
 
                 ScanPackLib.spk_park(Sdh, float_rate, ref park_pt);
-                this.Invoke((MethodInvoker)delegate()
+                // The window may be closed by now, and Invoke then throws.
+                try
                 {
-                    // Running on the UI thread
-                    butAbortOutput.Enabled = true;
-                    butOutputRasters.Enabled = true;
-                    if (Image.Bmp != null)
+                    this.Invoke((MethodInvoker)delegate()
                     {
-                        butOutputRasterImage.Enabled = true;
-                    }
-                    lbObjects.Text = "";
-                    LogMsg(EventsLogBox, Result, EventsMsgType.Title);
-                });
+                        // Running on the UI thread
+                        butAbortOutput.Enabled = true;
+                        butOutputRasters.Enabled = true;
+                        if (Image.Bmp != null)
+                        {
+                            butOutputRasterImage.Enabled = true;
+                        }
+                        lbObjects.Text = "";
+                        LogMsg(EventsLogBox, Result, EventsMsgType.Title);
+                    });
+                }
+                catch (InvalidOperationException) { }
             }
         }
         private void rdGuideLaser_CheckedChanged(object sender, EventArgs e)
@@ -847,14 +864,14 @@ namespace ScanPackConfigTests
                 ScanPackLib.spk_get_field_size(this.Sdh, ref fs);
                 // Raster length is clamped to the field width. A field 50 wide with Pitch 0.1
                 // allows at most 500 pixels, so 800 is cut to 500.
-                if ((int)(UserSet.RasterPixels * Math.Abs(UserSet.Pitch)) > Math.Abs(fs.End.x - fs.Start.x))
+                if (UserSet.RasterPixels * Math.Abs(UserSet.Pitch) > Math.Abs(fs.End.x - fs.Start.x))
                 {
                     UserSet.RasterPixels = (int)(Math.Abs(fs.End.x - fs.Start.x) / Math.Abs(UserSet.Pitch));
                 }
 
                 // Page length is clamped to the field height using the IsoGrid-shrunk spacing. A
                 // field of 50 with PagePitch 0.1 and factor 0.7071 allows 707 rows.
-                if ((int)(UserSet.PagePixels * Math.Abs(UserSet.PagePitch)*factor) > (int)Math.Abs(fs.End.y - fs.Start.y))
+                if (UserSet.PagePixels * Math.Abs(UserSet.PagePitch)*factor > Math.Abs(fs.End.y - fs.Start.y))
                 {
                     UserSet.PagePixels = (int)(Math.Abs(fs.End.y - fs.Start.y) / Math.Abs(UserSet.PagePitch* factor));
                 }
@@ -1102,9 +1119,9 @@ namespace ScanPackConfigTests
                 if (first_call)
                 {
                     LogMsg(EventsLogBox, "Initializing LaserLib...", EventsMsgType.Info);
-                    // On the first call, units are forced to mm before the library is loaded and
-                    // before SetUnits runs.
-                    this.UserSet.GlobalUnits = UserUnits.mm;
+                    // On the first call, units are forced to mm, with the pitch converted, before the
+                    // library is loaded and before SetUnits runs.
+                    AdjustSettingsWhenUnitsChanged(UserUnits.mm);
                     rc = (SPK_RC)ScanPackLib.InitLaserLIB();
                     if (rc != SPK_RC.SPK_RC_OK)
                     {
@@ -1587,12 +1604,18 @@ namespace ScanPackConfigTests
             }
             finally
             {
-                this.Invoke((MethodInvoker)delegate()
+                // The window may be closed by now, and Invoke then throws.
+                try
                 {
-                    StopJobMonitoring.Enabled = false;
-                    StartJobMonitoring.Enabled = true;
-                    LogMsg(EventsLogBox, Result, EventsMsgType.Title);
-                });
+                    this.Invoke((MethodInvoker)delegate()
+                    {
+                        StopJobMonitoring.Enabled = false;
+                        StartJobMonitoring.Enabled = true;
+                        LogMsg(EventsLogBox, Result, EventsMsgType.Title);
+                    });
+                }
+                catch (InvalidOperationException) { }
+                ((WaitHandle) s).Close();
             }
         }
 
@@ -1607,8 +1630,9 @@ namespace ScanPackConfigTests
 
                 WaitHandle bozo = new EventWaitHandle(false, EventResetMode.AutoReset);
                 // This wraps the native event from GetJobEventHandle in place of the event created
-                // just above. With ownsHandle true, the handle is closed when the SafeWaitHandle
-                // is released.
+                // just above, which is closed first. With ownsHandle true, the native handle is
+                // closed when MonitorJobStatus closes the wrapper at its end.
+                bozo.SafeWaitHandle.Dispose();
                 bozo.SafeWaitHandle = new SafeWaitHandle(new IntPtr(jobEvent), true);
                 // The handle is kept so StopJobMonitoring_Click can set the same event.
                 bozo_hook = (object) bozo;
