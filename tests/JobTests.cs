@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ScanPackHelper;
 using Xunit;
@@ -417,7 +416,6 @@ namespace ScanPackConfigTests.Tests
                     Ui.Pump(() => app.Sim.Commands("spk_output_raster").Any(), "rasters");
                     app.Form.Close();
                     Ui.Pump(() => app.Sim.Commands("spk_park").Any(), "the output thread's park");
-                    Thread.Sleep(200);
                     Assert.Single(app.Sim.Commands("spk_exit_output"));
                     Assert.Single(app.Sim.Commands("spk_close"));
                 }
