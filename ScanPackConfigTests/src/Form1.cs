@@ -129,8 +129,8 @@ namespace ScanPackConfigTests
             }
             SPK_RC rc;
 
-            rc = (SPK_RC) ScanPackLib.spk_park(this.Sdh, 0.5f, ref park_pt);
-            if (rc != 0)
+            rc = (SPK_RC) ScanPackLib.spk_park(this.Sdh, float_rate, ref park_pt);
+            if (rc != SPK_RC.SPK_RC_OK)
             {
                 this.LogMsg(this.EventsLogBox, this.ScanPackFailedMessage(rc), EventsMsgType.Warning);
                 this.LogMsg(this.EventsLogBox, String.Format("Laser Failed to Park at [{0},{1},{2}]",
@@ -154,12 +154,12 @@ namespace ScanPackConfigTests
                 if (this.Sdh != 0)
                 {
                     SPK_RC rc = (SPK_RC)ScanPackHelper.ScanPackLib.spk_exit_output((uint)this.Sdh);
-                    if (rc != 0)
+                    if (rc != SPK_RC.SPK_RC_OK)
                     {
                         this.ScanPackFailedMessage(rc);
                     }
                     rc = (SPK_RC) ScanPackHelper.ScanPackLib.spk_close();
-                    if(rc != 0)
+                    if(rc != SPK_RC.SPK_RC_OK)
                     {
                         this.ScanPackFailedMessage(rc);
                     }
@@ -282,7 +282,7 @@ namespace ScanPackConfigTests
             // switch below checks.
             SPK_RC rc = InitScanPack(true);
             
-            if (rc != 0)
+            if (rc != SPK_RC.SPK_RC_OK)
             {
                 LogMsg(EventsLogBox, this.ScanPackFailedMessage(rc), EventsMsgType.Warning);
             }
@@ -459,7 +459,7 @@ namespace ScanPackConfigTests
                         }
                     }
 
-                    if (rc != 0)
+                    if (rc != SPK_RC.SPK_RC_OK)
                     {
                         Result = "Image output halted. " + ScanPackFailedMessage(rc);
                         break;
@@ -530,7 +530,7 @@ namespace ScanPackConfigTests
             // The order is: flag for the worker's loop check, then ExitOutput for the library,
             // then laser off. The worker's finally block also shuts the laser down and parks.
             SPK_RC rc = ExitOutput();
-            if (rc != 0)
+            if (rc != SPK_RC.SPK_RC_OK)
             {
                 LogMsg(EventsLogBox, "Failed to abort output! " + this.ScanPackFailedMessage(rc), EventsMsgType.Title);
             }
@@ -655,7 +655,7 @@ namespace ScanPackConfigTests
                         loc.z += park_pt.z;
                         rc = OutputRaster(loc, wordcount, data);
 
-                        if (rc != 0)
+                        if (rc != SPK_RC.SPK_RC_OK)
                         {
                             Result = "Raster output halted. " + ScanPackFailedMessage(rc);
                             break;
@@ -682,7 +682,7 @@ namespace ScanPackConfigTests
                         }
                     }
 
-                    if (rc != 0)
+                    if (rc != SPK_RC.SPK_RC_OK)
                     {
                         Result = "Outpututput halted. " + ScanPackFailedMessage(rc);
                         break;
@@ -888,7 +888,7 @@ namespace ScanPackConfigTests
 
                 {
                     rc = (SPK_RC)ScanPackLib.ConfigRaster(this.Sdh, ref rcf);
-                    if (rc == 0)
+                    if (rc == SPK_RC.SPK_RC_OK)
                     {
                         errorReport.Clear();
                         LogMsg(EventsLogBox, "Energy/Pitch/Relative Speed set successfully", EventsMsgType.Title);
