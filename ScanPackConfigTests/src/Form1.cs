@@ -153,7 +153,7 @@ namespace ScanPackConfigTests
                 // are saved either way.
                 if (this.Sdh != 0)
                 {
-                    SPK_RC rc = (SPK_RC)ScanPackHelper.ScanPackLib.spk_exit_output((uint)this.Sdh);
+                    SPK_RC rc = (SPK_RC)ScanPackHelper.ScanPackLib.spk_exit_output(this.Sdh);
                     if (rc != SPK_RC.SPK_RC_OK)
                     {
                         this.ScanPackFailedMessage(rc);
@@ -422,11 +422,10 @@ namespace ScanPackConfigTests
 
                 // Rotation is stored in degrees and passed in radians, so 90 becomes about 1.5708.
                 RasterList raster = new RasterList(Image.ImageFileName, xSize, ySize, 
-                                      UserSet.Invert, (float)((double)UserSet.Rotation * Math.PI / 180),
+                                      UserSet.Invert, (float)(UserSet.Rotation * Math.PI / 180),
                                       UserSet.Pitch);
 
                 DisplayImageInfo displayInfo = (DisplayImageInfo)s;
-                ScanPackHelper.Point_3d_type[] iPoints = displayInfo.iPoints;
                 int LoopCount = displayInfo.LoopCount;
 
 
@@ -632,7 +631,7 @@ namespace ScanPackConfigTests
                         // Rows are centred on zero: row j sits at j*PagePitch*factor minus half
                         // the total span. With replication 3, PagePitch 1 and factor 1 the offsets
                         // are -1, 0 and 1. With replication 4 they are -1.5, -0.5, 0.5 and 1.5.
-                        loc.y = ((float)j * UserSet.PagePitch *factor) - ((replication - 1) * factor * UserSet.PagePitch / 2.0f);
+                        loc.y = (j * UserSet.PagePitch *factor) - ((replication - 1) * factor * UserSet.PagePitch / 2.0f);
                         if(UserSet.IsoGrid)
                         {
                             // In IsoGrid mode alternate rows are shifted by plus and minus a
@@ -1279,27 +1278,27 @@ namespace ScanPackConfigTests
         }
         public ScanPackHelper.SPK_RC OutputRaster(ScanPackHelper.Point_3d_type location, UInt32 wordcount, UInt32[] data)
         {
-            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_output_raster((uint)this.Sdh, ref location, wordcount, data);
+            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_output_raster(this.Sdh, ref location, wordcount, data);
         }
         public ScanPackHelper.SPK_RC OutputPoints(Point_3d_type[] values)
         {
-            uint rc = ScanPackLib.spk_output_points((uint)this.Sdh, values, values.Length);
-            ScanPackLib.spk_wait((uint)Sdh, 0.0f);
+            uint rc = ScanPackLib.spk_output_points(this.Sdh, values, values.Length);
+            ScanPackLib.spk_wait(Sdh, 0.0f);
             return (ScanPackHelper.SPK_RC)rc;
         }
 
         public ScanPackHelper.SPK_RC ExitOutput()
         {
-            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_exit_output((uint)this.Sdh);
+            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_exit_output(this.Sdh);
         }
         public ScanPackHelper.SPK_RC AbortOutput()
         {
-            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_abort_output((uint)this.Sdh);
+            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_abort_output(this.Sdh);
         }
 
         public ScanPackHelper.SPK_RC ResetTracking()
         {
-            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_reset_tracking((uint)this.Sdh);
+            return (ScanPackHelper.SPK_RC)ScanPackHelper.ScanPackLib.spk_reset_tracking(this.Sdh);
         }
 
         public DataTable ConvertInternalStatus2NameValueTable(ScanPackHelper.ScanPackLib.Config_Status rep)
@@ -1347,7 +1346,7 @@ namespace ScanPackConfigTests
             try
             {
                 ScanPackHelper.Xform_3d_type xform_W2A = new ScanPackHelper.Xform_3d_type();
-                ScanPackHelper.ScanPackLib.spk_get_work_2_actuator_xform((uint)this.Sdh, ref xform_W2A);
+                ScanPackHelper.ScanPackLib.spk_get_work_2_actuator_xform(this.Sdh, ref xform_W2A);
 
                 ScanPackHelper.ScanPackLib.Polygon_params_type pt = new ScanPackLib.Polygon_params_type();
                 ScanPackLib.spk_get_polygon_parameters(this.Sdh, ref pt);
@@ -1360,7 +1359,7 @@ namespace ScanPackConfigTests
                 {
                     float RPM = (float)(60 * data.Pitch * data.Frequency * xform_W2A.Xx / (2 * Math.PI));
                     float rasPerMin = RPM * pt.FacetCount;
-                    float fluence = (float)(data.PulseEnergy / data.Pitch / data.Pitch);
+                    float fluence = data.PulseEnergy / data.Pitch / data.Pitch;
                     float velocity = data.Pitch * data.Frequency;
                     txtRPM.Text = String.Format("{0}", (int)RPM);
                     txtRastPerMin.Text = String.Format("{0}", (int)rasPerMin);
@@ -1430,19 +1429,19 @@ namespace ScanPackConfigTests
 
         private void rdGuideOn_CheckedChanged(object sender, EventArgs e)
         {
-            ScanPackLib.TurnOnLaser((uint)this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_A);
+            ScanPackLib.TurnOnLaser(this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_A);
         }
 
         private void rdGuidOff_CheckedChanged(object sender, EventArgs e)
         {
-            ScanPackLib.TurnOffLaser((uint)this.Sdh);
+            ScanPackLib.TurnOffLaser(this.Sdh);
         }
 
         private void FocusOn_CheckedChanged(object sender, EventArgs e)
         {
             if ((sender as RadioButton).Checked)
             {
-                SPK_RC rc = (SPK_RC) ScanPackLib.TurnOnLaser((uint) this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_L);
+                SPK_RC rc = (SPK_RC) ScanPackLib.TurnOnLaser(this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_L);
                 if (rc != SPK_RC.SPK_RC_OK)
                 {
                     LogMsg(EventsLogBox, ScanPackFailedMessage(rc), EventsMsgType.Warning);
@@ -1454,7 +1453,7 @@ namespace ScanPackConfigTests
         {
             if ((sender as RadioButton).Checked)
             {
-                SPK_RC rc = (SPK_RC) ScanPackLib.TurnOnLaser((uint) this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_Q);
+                SPK_RC rc = (SPK_RC) ScanPackLib.TurnOnLaser(this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_Q);
                 if (rc != SPK_RC.SPK_RC_OK)
                 {
                     LogMsg(EventsLogBox, ScanPackFailedMessage(rc), EventsMsgType.Warning);
@@ -1464,12 +1463,12 @@ namespace ScanPackConfigTests
 
         private void FocusOnly_CheckedChanged(object sender, EventArgs e)
         {
-            ScanPackLib.TurnOnLaser((uint)this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_F);
+            ScanPackLib.TurnOnLaser(this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_F);
         }
 
         private void GuideOnly_CheckedChanged(object sender, EventArgs e)
         {
-            ScanPackLib.TurnOnLaser((uint)this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_A_ONLY);
+            ScanPackLib.TurnOnLaser(this.Sdh, ScanPackLib.LASER_SELECT.LASER_SELECT_A_ONLY);
         }
 
         private void StatusLights(object s)
@@ -1635,7 +1634,7 @@ namespace ScanPackConfigTests
                 bozo.SafeWaitHandle.Dispose();
                 bozo.SafeWaitHandle = new SafeWaitHandle(new IntPtr(jobEvent), true);
                 // The handle is kept so StopJobMonitoring_Click can set the same event.
-                bozo_hook = (object) bozo;
+                bozo_hook = bozo;
 
                 lock (this)
                 {
@@ -1727,7 +1726,7 @@ namespace ScanPackConfigTests
             float x = 0;
             float y = 0;
             ScanPackHelper.Point_3d_type pt = new Point_3d_type();
-            rc = (SPK_RC) ScanPackLib.spk_move_stage((uint) this.Sdh, x, y, ref pt);
+            rc = (SPK_RC) ScanPackLib.spk_move_stage(this.Sdh, x, y, ref pt);
             if (rc != SPK_RC.SPK_RC_OK)
             {
                 LogMsg(EventsLogBox, ScanPackFailedMessage(rc), EventsMsgType.Warning);
