@@ -54,7 +54,7 @@ namespace ScanPackConfigTests
         private string BonjourServiceName = "Bonjour Service";
         string Scanner_Name = String.Empty;
         String ScannerNameSelected = String.Empty;  
-        float float_rate = 0.5f;
+        float park_rate = 0.5f;
         private bool _abortOutput;
         private bool _monitor_job_status;
 
@@ -129,7 +129,7 @@ namespace ScanPackConfigTests
             }
             SPK_RC rc;
 
-            rc = (SPK_RC) ScanPackLib.spk_park(this.Sdh, float_rate, ref park_pt);
+            rc = (SPK_RC) ScanPackLib.spk_park(this.Sdh, park_rate, ref park_pt);
             if (rc != SPK_RC.SPK_RC_OK)
             {
                 this.LogMsg(this.EventsLogBox, this.ScanPackFailedMessage(rc), EventsMsgType.Warning);
@@ -475,7 +475,7 @@ namespace ScanPackConfigTests
                 // This runs on completion, abort and exception alike. The order is: laser off,
                 // park at park_pt, then re-enable the buttons on the UI thread.
                 ShutdownLaser();
-                ScanPackLib.spk_park(Sdh, float_rate, ref park_pt);
+                ScanPackLib.spk_park(Sdh, park_rate, ref park_pt);
                 // The window may be closed by now, and Invoke then throws.
                 try
                 {
@@ -703,7 +703,7 @@ namespace ScanPackConfigTests
                     ShutdownLaser();
                 }
 
-                ScanPackLib.spk_park(Sdh, float_rate, ref park_pt);
+                ScanPackLib.spk_park(Sdh, park_rate, ref park_pt);
                 // The window may be closed by now, and Invoke then throws.
                 try
                 {
@@ -1549,7 +1549,7 @@ namespace ScanPackConfigTests
             try
             {
                 ScanPackLib.Bridge_status_t bridgeStatus;
-                WaitHandle bozo = (WaitHandle) s;
+                WaitHandle jobEventHandle = (WaitHandle) s;
 
                 this.Invoke((MethodInvoker) delegate()
                                                 {
@@ -1576,7 +1576,7 @@ namespace ScanPackConfigTests
                             break;
                     }
 
-                    if (bozo.WaitOne())
+                    if (jobEventHandle.WaitOne())
                     {
                         rc = (SPK_RC)ScanPackLib.spk_get_sync_domain_status(this.Sdh, ref bridgeStatus);
                         if (rc != SPK_RC.SPK_RC_OK)
@@ -1627,21 +1627,21 @@ namespace ScanPackConfigTests
                 if (rc != SPK_RC.SPK_RC_OK)
                     throw new Exception("Failed to get Job Event Handle from ScanPack!");
 
-                WaitHandle bozo = new EventWaitHandle(false, EventResetMode.AutoReset);
+                WaitHandle jobEventHandle = new EventWaitHandle(false, EventResetMode.AutoReset);
                 // This wraps the native event from GetJobEventHandle in place of the event created
                 // just above, which is closed first. With ownsHandle true, the native handle is
                 // closed when MonitorJobStatus closes the wrapper at its end.
-                bozo.SafeWaitHandle.Dispose();
-                bozo.SafeWaitHandle = new SafeWaitHandle(new IntPtr(jobEvent), true);
+                jobEventHandle.SafeWaitHandle.Dispose();
+                jobEventHandle.SafeWaitHandle = new SafeWaitHandle(new IntPtr(jobEvent), true);
                 // The handle is kept so StopJobMonitoring_Click can set the same event.
-                bozo_hook = bozo;
+                _jobEventHandle = jobEventHandle;
 
                 lock (this)
                 {
                     _monitor_job_status = true;
                 }
 
-                ThreadPool.QueueUserWorkItem(new WaitCallback(MonitorJobStatus), bozo);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(MonitorJobStatus), jobEventHandle);
             }
             catch (Exception x)
             {
@@ -1658,11 +1658,11 @@ namespace ScanPackConfigTests
                 _monitor_job_status = false;
             }
 
-            ((EventWaitHandle) bozo_hook).Set();
+            ((EventWaitHandle) _jobEventHandle).Set();
         }
 
 
-        private object bozo_hook;
+        private object _jobEventHandle;
         private void butInitScanner_Click(object sender, EventArgs e)
         {
             SPK_RC rc = this.InitScanPack(false);
